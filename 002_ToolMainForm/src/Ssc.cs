@@ -1,0 +1,54 @@
+using DwrUtility;
+using Tool.Models;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Tool.MainForm
+{
+    [ToolboxItem(false)]
+    partial class Ssc : UserControl, IUc
+    {
+        public Action<IUc, Ssm, bool> InitData { get; set; } = (t, m, b) =>
+        {
+            var self = t as Ssc;
+            self.tbxA.Text = m.V1;
+        };
+        public Func<IUc, Ssm, Rcm> SetValue { get; set; } = (t, m) =>
+        {
+            var self = t as Ssc;
+            // A blank field falls back to the default held by a new Ssm instead of saving an empty
+            // list.
+            var dm = new Ssm();
+            m.V1 = string.Join("|", G(self.tbxA.Text, dm.V1));
+            return new Rcm();
+        };
+
+        public Ssc()
+        {
+            this.InitializeComponent();
+            Oet.AddTip(Controls);
+
+            Oet.Tip(tbxA, Srs.Ig);
+        }
+
+        /// <summary>
+        /// Splits on '|', ';' or space, keeps positive codes, removes duplicates and sorts, e.g.
+        /// "500;404 404" gives 404 and 500.
+        /// </summary>
+        private static List<int> G(string s, string df)
+        {
+            var ss = s.IsWhiteSpace() ? (df ?? "") : s;
+            var le = ss.Split(new char[] { '|', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).
+                Select(p => p.ToInt()).
+                Where(p => p > 0).
+                Distinct().
+                OrderBy(p => p).
+                ToList();
+
+            return le;
+        }
+    }
+}
