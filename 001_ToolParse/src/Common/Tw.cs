@@ -1,0 +1,10 @@
+namespace Tool.Common;
+
+/// <summary>
+/// Texts the code keeps hidden: each returns its own name.
+/// </summary>
+internal static class Tw
+{
+    internal static string Ch => nameof(Ch);
+    internal static string Jf => nameof(Jf);
+}

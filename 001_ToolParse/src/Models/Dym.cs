@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Threading;
+using Tool.Common;
+
+namespace Tool.Models;
+
+/// <summary>
+/// The running download: its cancellation, and the addresses it leaves out.
+/// </summary>
+internal class Dym
+{
+    internal CancellationTokenSource Cts { get; set; }
+    internal HashSet<string> Exp { get; } = new(Scof.ScCss);
+}

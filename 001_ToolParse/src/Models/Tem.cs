@@ -1,0 +1,9 @@
+namespace Tool.Models;
+
+/// <summary>
+/// 下载的文件类型
+/// </summary>
+internal enum Tem
+{
+    Css
+}
