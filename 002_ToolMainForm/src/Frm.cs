@@ -137,13 +137,7 @@ namespace Tool.MainForm
 
             if (url.EndsWith(".js", StringComparison.OrdinalIgnoreCase))
             {
-                var jdl = Fjs.Gu(Get(new D9 { ObjectUrl = url }, report).Content);
-                var jds = new Jds();
-                var d11 = new D11 { PageGuid = Guid.NewGuid(), PageUrl = url, ScriptUrlGuid = Guid.NewGuid(), ObjectUrl = url };
-                Fjs.A(d11, jdl.Js, ref jds);
-                Fjs.B(d11, jdl.Picture, ref jds);
-                Fjs.C(d11, jdl.Css, ref jds);
-                Fjs.D(d11, jdl.Page, ref jds);
+                var jds = Js(url, Get(new D9 { ObjectUrl = url }, report).Content);
                 jds.Js.ForEach(p => Log("脚本", p.ToUrl));
                 jds.Picture.ForEach(p => Log("图片", p.ToUrl));
                 jds.Css.ForEach(p => Log("样式", p.ToUrl));
@@ -151,14 +145,38 @@ namespace Tool.MainForm
                 return;
             }
 
-            var d1 = new D1();
-            d1.A1.Add(new D8 { LinkGuid = Guid.NewGuid(), PageUrl = url, LinkHref = url, LinkUrl = url, LinkType = (int)D3.Css });
             var done = new List<D9>();
-            Chd.Gcl(ref d1, Get, report, (items, type) => { lock (done) done.AddRange(items); }, new Dym());
+            var d1 = Css(url, report, done);
             done.Where(p => p.FileName != null).ToList().ForEach(p => Log("样式表", $"{p.ObjectUrl} {p.FilePath}{p.FileName}"));
             d1.A1.ForEach(p => Log("链接", p.LinkUrl));
             d1.A3.ForEach(p => Log("背景图", p.BgImgUrl));
             d1.A5.ForEach(p => Log("字体", p.FontUrl));
+        }
+
+        /// <summary>
+        /// The links in the text of the script at url, resolved against it.
+        /// </summary>
+        internal static Jds Js(string url, string content)
+        {
+            var jdl = Fjs.Gu(content);
+            var jds = new Jds();
+            var d11 = new D11 { PageGuid = Guid.NewGuid(), PageUrl = url, ScriptUrlGuid = Guid.NewGuid(), ObjectUrl = url };
+            Fjs.A(d11, jdl.Js, ref jds);
+            Fjs.B(d11, jdl.Picture, ref jds);
+            Fjs.C(d11, jdl.Css, ref jds);
+            Fjs.D(d11, jdl.Page, ref jds);
+            return jds;
+        }
+
+        /// <summary>
+        /// Crawls the stylesheet at url and what it imports; done collects the objects fetched.
+        /// </summary>
+        internal static D1 Css(string url, Action<D22> report, List<D9> done)
+        {
+            var d1 = new D1();
+            d1.A1.Add(new D8 { LinkGuid = Guid.NewGuid(), PageUrl = url, LinkHref = url, LinkUrl = url, LinkType = (int)D3.Css });
+            Chd.Gcl(ref d1, Get, report, (items, type) => { lock (done) done.AddRange(items); }, new Dym());
+            return d1;
         }
 
         #endregion

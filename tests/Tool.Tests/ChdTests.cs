@@ -5,24 +5,16 @@ using System.Linq;
 using Tool.Common;
 using Tool.MainForm;
 using Tool.Models;
-using Tool.Parse;
 using Xunit;
 
 namespace Tool.Tests
 {
     /// <summary>
-    /// Chd.Gcl crawling sheets served on 127.0.0.1, with the main window's getRequest.
+    /// Chd.Gcl crawling sheets served on 127.0.0.1, as the main window runs it.
     /// </summary>
     public class ChdTests
     {
-        private static D1 Crawl(Srv srv, string path)
-        {
-            var url = srv.Url + path;
-            var d1 = new D1();
-            d1.A1.Add(new D8 { LinkGuid = Guid.NewGuid(), PageUrl = url, LinkHref = url, LinkUrl = url, LinkType = (int)D3.Css });
-            Chd.Gcl(ref d1, Frm.Get, d => { }, (items, type) => { }, new Dym());
-            return d1;
-        }
+        private static D1 Crawl(Srv srv, string path) => Frm.Css(srv.Url + path, d => { }, new List<D9>());
 
         [Fact]
         public void Gcl_FetchesImportedSheets_AndCollectsLinksImagesFonts()

@@ -1,5 +1,5 @@
-using System;
 using System.Linq;
+using Tool.MainForm;
 using Tool.Models;
 using Tool.Parse;
 using Xunit;
@@ -7,7 +7,7 @@ using Xunit;
 namespace Tool.Tests
 {
     /// <summary>
-    /// Fjs pulling links out of script text and resolving them against the page.
+    /// Fjs pulling links out of script text and resolving them, as the main window runs it.
     /// </summary>
     public class FjsTests
     {
@@ -15,28 +15,17 @@ namespace Tool.Tests
             "var e = \"\\/img\\/e.png\"; var h = \"<img src=\\\"\\/img\\/q.jpg\\\">\";\n" +
             "load('css/s.css'); go(\"page.html\");";
 
-        private static Jds Resolve(string pageUrl, Jdl jdl)
-        {
-            var jds = new Jds();
-            var d11 = new D11 { PageGuid = Guid.NewGuid(), PageUrl = pageUrl, ScriptUrlGuid = Guid.NewGuid(), ObjectUrl = "http://site.com/js/app.js" };
-            Fjs.A(d11, jdl.Js, ref jds);
-            Fjs.B(d11, jdl.Picture, ref jds);
-            Fjs.C(d11, jdl.Css, ref jds);
-            Fjs.D(d11, jdl.Page, ref jds);
-            return jds;
-        }
-
         [Fact]
         public void Gu_ThenAToD_ResolveEveryKindOfLink()
         {
-            var jds = Resolve("http://site.com/dir/index.html", Fjs.Gu(Script));
+            var jds = Frm.Js("http://site.com/dir/app.js", Script);
 
             Assert.Equal(new[] { "http://cdn.x.com/lib/a.js" }, jds.Js.Select(p => p.ToUrl));
             Assert.Equal(new[] { "http://site.com/img/e.png", "http://site.com/img/q.jpg", "http://site.com/img/p.png" },
                 jds.Picture.Select(p => p.ToUrl));
             Assert.Equal(new[] { "http://site.com/dir/css/s.css" }, jds.Css.Select(p => p.ToUrl));
             Assert.Equal(new[] { "http://site.com/dir/page.html" }, jds.Page.Select(p => p.ToUrl));
-            Assert.Equal("http://site.com/js/app.js", jds.Css[0].ScriptUrl);
+            Assert.Equal("http://site.com/dir/app.js", jds.Css[0].ScriptUrl);
         }
 
         [Fact]
@@ -58,7 +47,7 @@ namespace Tool.Tests
         [Fact]
         public void A_PageUrlThatDoesNotParse_AddsNothing()
         {
-            var jds = Resolve("not a url", Fjs.Gu(Script));
+            var jds = Frm.Js("not a url", Script);
 
             Assert.Empty(jds.Js.Concat(jds.Picture).Concat(jds.Css).Concat(jds.Page));
         }

@@ -72,7 +72,7 @@ internal static class Obe
     /// </summary>
     internal static string ReadSheet(this D9 item)
     {
-        var file = (item.FilePath ?? "") + item.FileName;
+        var file = item.FilePath + item.FileName;
         return item.FilePath != null && File.Exists(file) ? File.ReadAllText(file) : "";
     }
 
