@@ -288,7 +288,7 @@ internal abstract class Chd
 
             #region 默认的词在这里纠正
 
-            if (Dcd.D())
+            if (Dcd.D() && response.GetFileType() != FileTypeEnum.Image)
             {
                 // 这里纠正那些无法修改的文本
                 response.Content = Dms.Rcc(response.Content);
