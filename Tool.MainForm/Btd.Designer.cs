@@ -18,7 +18,7 @@ namespace Tool.MainForm
             Btd tt = (Btd)t;
             tt.batCbxOn.Checked = m.E25;
             tt.cbxApply.Checked = m.E28;
-            tt.batTbx.Text = Common.Tks.Ts(m.E26);
+            tt.batTbx.Text = Common.TkdText.ToText(m.E26);
             tt.batCbxEncoding.Checked = m.E27;
         };
 
@@ -28,7 +28,7 @@ namespace Tool.MainForm
         public new Func<IUc, Models.Ssm, Rcm> SetValue { get; set; } = (t, m) =>
         {
             Btd tt = (Btd)t;
-            var val = Common.Tks.Tm(tt.batTbx.Text, out var errors);
+            var val = Common.TkdText.FromText(tt.batTbx.Text, out var errors);
             if (errors.HasRow())
             {
                 return new Rcm(string.Join("；", errors));

@@ -91,12 +91,12 @@ namespace Tool.MainForm
             var ssm = LoadSsm();
             foreach (var uc in this.pages)
             {
-                var rcm = uc.SetValue(uc, ssm);
-                if (!string.IsNullOrEmpty(rcm.Msg))
+                var result = uc.SetValue(uc, ssm);
+                if (!string.IsNullOrEmpty(result.Msg))
                 {
                     this.tabs.SelectedTab = (TabPage)((Control)uc).Parent;
-                    Oet.Alert(this, rcm.Msg);
-                    rcm.Tbx?.Focus();
+                    Oet.Alert(this, result.Msg);
+                    result.Tbx?.Focus();
                     return;
                 }
             }
@@ -123,60 +123,60 @@ namespace Tool.MainForm
                 })));
         }
 
-        private void Report(D22 d) => this.BeginInvoke(new Action(() => this.tbxLog.AppendText(d.Msg + "\r\n")));
+        private void Report(ProgressMsg d) => this.BeginInvoke(new Action(() => this.tbxLog.AppendText(d.Msg + "\r\n")));
 
-        internal static IRestResponse Get(IOb ob, Action<D22> report) =>
+        internal static IRestResponse Get(IOb ob, Action<ProgressMsg> report) =>
             new RestClient(ob.ObjectUrl).Execute(new RestRequest(Method.GET));
 
         /// <summary>
         /// A script (.js) has its links pulled out; anything else is crawled as a stylesheet.
         /// </summary>
-        private static void Down(string url, Action<D22> report)
+        private static void Down(string url, Action<ProgressMsg> report)
         {
-            void Log(string kind, string text) => report(new D22 { Msg = $"{kind}: {text}" });
+            void Log(string kind, string text) => report(new ProgressMsg { Msg = $"{kind}: {text}" });
 
             if (url.EndsWith(".js", StringComparison.OrdinalIgnoreCase))
             {
-                var jds = Js(url, Get(new D9 { ObjectUrl = url }, report).Content);
-                jds.Js.ForEach(p => Log("脚本", p.ToUrl));
-                jds.Picture.ForEach(p => Log("图片", p.ToUrl));
-                jds.Css.ForEach(p => Log("样式", p.ToUrl));
-                jds.Page.ForEach(p => Log("页面", p.ToUrl));
+                var links = Js(url, Get(new DownObject { ObjectUrl = url }, report).Content);
+                links.Js.ForEach(p => Log("脚本", p.ToUrl));
+                links.Picture.ForEach(p => Log("图片", p.ToUrl));
+                links.Css.ForEach(p => Log("样式", p.ToUrl));
+                links.Page.ForEach(p => Log("页面", p.ToUrl));
                 return;
             }
 
-            var done = new List<D9>();
-            var d1 = Css(url, report, done);
+            var done = new List<DownObject>();
+            var data = Css(url, report, done);
             done.Where(p => p.FileName != null).ToList().ForEach(p => Log("样式表", $"{p.ObjectUrl} {p.FilePath}{p.FileName}"));
-            d1.A1.ForEach(p => Log("链接", p.LinkUrl));
-            d1.A3.ForEach(p => Log("背景图", p.BgImgUrl));
-            d1.A5.ForEach(p => Log("字体", p.FontUrl));
+            data.Links.ForEach(p => Log("链接", p.LinkUrl));
+            data.BgImgs.ForEach(p => Log("背景图", p.BgImgUrl));
+            data.Fonts.ForEach(p => Log("字体", p.FontUrl));
         }
 
         /// <summary>
         /// The links in the text of the script at url, resolved against it.
         /// </summary>
-        internal static Jds Js(string url, string content)
+        internal static ScriptLinks Js(string url, string content)
         {
-            var jdl = Fjs.Gu(content);
-            var jds = new Jds();
-            var d11 = new D11 { PageGuid = Guid.NewGuid(), PageUrl = url, ScriptUrlGuid = Guid.NewGuid(), ObjectUrl = url };
-            Fjs.A(d11, jdl.Js, ref jds);
-            Fjs.B(d11, jdl.Picture, ref jds);
-            Fjs.C(d11, jdl.Css, ref jds);
-            Fjs.D(d11, jdl.Page, ref jds);
-            return jds;
+            var hrefs = ScriptParser.GetHrefs(content);
+            var links = new ScriptLinks();
+            var script = new ScriptPage { PageGuid = Guid.NewGuid(), PageUrl = url, ScriptUrlGuid = Guid.NewGuid(), ObjectUrl = url };
+            ScriptParser.AddJs(script, hrefs.Js, ref links);
+            ScriptParser.AddPicture(script, hrefs.Picture, ref links);
+            ScriptParser.AddCss(script, hrefs.Css, ref links);
+            ScriptParser.AddPage(script, hrefs.Page, ref links);
+            return links;
         }
 
         /// <summary>
         /// Crawls the stylesheet at url and what it imports; done collects the objects fetched.
         /// </summary>
-        internal static D1 Css(string url, Action<D22> report, List<D9> done)
+        internal static CssData Css(string url, Action<ProgressMsg> report, List<DownObject> done)
         {
-            var d1 = new D1();
-            d1.A1.Add(new D8 { LinkGuid = Guid.NewGuid(), PageUrl = url, LinkHref = url, LinkUrl = url, LinkType = (int)D3.Css });
-            Chd.Gcl(ref d1, Get, report, (items, type) => { lock (done) done.AddRange(items); }, new Dym());
-            return d1;
+            var data = new CssData();
+            data.Links.Add(new CssLink { LinkGuid = Guid.NewGuid(), PageUrl = url, LinkHref = url, LinkUrl = url, LinkType = (int)LinkType.Css });
+            CssCrawler.Crawl(ref data, Get, report, (items, type) => { lock (done) done.AddRange(items); }, new DownState());
+            return data;
         }
 
         #endregion

@@ -35,7 +35,7 @@ namespace Tool.MainForm
 
             // Attaches the handlers and selects the preset radio button that matches the loaded
             // values.
-            Qc(self);
+            WirePresets(self);
         };
         public Func<IUc, Ssm, Rcm> SetValue { get; set; } = (t, m) =>
         {
@@ -48,12 +48,12 @@ namespace Tool.MainForm
 
             m.W3 = self.cbxCe.Checked;
             m.W4 = self.cbxCm.SelectedValue.ToString().ToInt();
-            m.W5 = G(self.tbxCt);
+            m.W5 = JoinEntries(self.tbxCt);
             m.W10 = self.cbxErrC.Checked;
 
             m.W6 = self.cbxJe.Checked;
             m.W7 = self.cbxJm.SelectedValue.ToString().ToInt();
-            m.W8 = G(self.tbxJt);
+            m.W8 = JoinEntries(self.tbxJt);
             m.W11 = self.cbxErrJ.Checked;
             return new Rcm();
         };
@@ -76,18 +76,19 @@ namespace Tool.MainForm
             cbxJm.SetDcj();
         }
 
-        private static void Qc(Scf self)
+        private static void WirePresets(Scf self)
         {
             // Every handler below shares this flag. A preset clears it while it changes several
-            // controls, so Ck does not run halfway through and switch the selection to rbn0.
+            // controls, so CheckPreset does not run halfway through and switch the selection to
+            // rbn0.
             var change = true;
-            self.cbxHe.CheckedChanged += (s, e) => { Ck(self, change); };
-            self.cbxCe.CheckedChanged += (s, e) => { Ck(self, change); };
-            self.cbxJe.CheckedChanged += (s, e) => { Ck(self, change); };
+            self.cbxHe.CheckedChanged += (s, e) => { CheckPreset(self, change); };
+            self.cbxCe.CheckedChanged += (s, e) => { CheckPreset(self, change); };
+            self.cbxJe.CheckedChanged += (s, e) => { CheckPreset(self, change); };
 
-            self.cbxHm.SelectedIndexChanged += (s, e) => { Ck(self, change); };
-            self.cbxCm.SelectedIndexChanged += (s, e) => { Ck(self, change); };
-            self.cbxJm.SelectedIndexChanged += (s, e) => { Ck(self, change); };
+            self.cbxHm.SelectedIndexChanged += (s, e) => { CheckPreset(self, change); };
+            self.cbxCm.SelectedIndexChanged += (s, e) => { CheckPreset(self, change); };
+            self.cbxJm.SelectedIndexChanged += (s, e) => { CheckPreset(self, change); };
 
             self.rbn0.Click += (s, e) =>
             {
@@ -130,7 +131,7 @@ namespace Tool.MainForm
                 }
             };
 
-            Ck(self, change);
+            CheckPreset(self, change);
         }
 
         /// <summary>
@@ -138,7 +139,7 @@ namespace Tool.MainForm
         /// mode 1. rbn2 needs all three enabled, CSS and script mode 2, and HTML mode 2 or 3.
         /// Anything else selects rbn0.
         /// </summary>
-        private static void Ck(Scf self, bool change)
+        private static void CheckPreset(Scf self, bool change)
         {
             if (!change)
             {
@@ -148,8 +149,8 @@ namespace Tool.MainForm
             var hm = self.cbxHm.SelectedValue.ToString().ToInt();
             var cm = self.cbxCm.SelectedValue.ToString().ToInt();
             var jm = self.cbxJm.SelectedValue.ToString().ToInt();
-            var f = hm == 1 && cm == 1 && jm == 1;
-            if (all && f)
+            var preset1 = hm == 1 && cm == 1 && jm == 1;
+            if (all && preset1)
             {
                 // Setting Checked raises CheckedChanged, not Click, so the preset handlers do not
                 // run again.
@@ -159,8 +160,8 @@ namespace Tool.MainForm
                 }
                 return;
             }
-            var z = (hm == 2 || hm == 3) && cm == 2 && jm == 2;
-            if (all && z)
+            var preset2 = (hm == 2 || hm == 3) && cm == 2 && jm == 2;
+            if (all && preset2)
             {
                 if (!self.rbn2.Checked)
                 {
@@ -177,10 +178,10 @@ namespace Tool.MainForm
         /// <summary>
         /// Trims the text and each '|' entry and drops empty entries, e.g. "a | b|" becomes "a|b".
         /// </summary>
-        private static string G(TextBox tbx)
+        private static string JoinEntries(TextBox tbx)
         {
-            var le = tbx.Text.Trim().Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).ToList();
-            return string.Join("|", le);
+            var entries = tbx.Text.Trim().Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).ToList();
+            return string.Join("|", entries);
         }
     }
 }

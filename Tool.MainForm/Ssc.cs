@@ -21,8 +21,8 @@ namespace Tool.MainForm
             var self = t as Ssc;
             // A blank field falls back to the default held by a new Ssm instead of saving an empty
             // list.
-            var dm = new Ssm();
-            m.V1 = string.Join("|", G(self.tbxA.Text, dm.V1));
+            var defaults = new Ssm();
+            m.V1 = string.Join("|", ParseCodes(self.tbxA.Text, defaults.V1));
             return new Rcm();
         };
 
@@ -38,17 +38,15 @@ namespace Tool.MainForm
         /// Splits on '|', ';' or space, keeps positive codes, removes duplicates and sorts, e.g.
         /// "500;404 404" gives 404 and 500.
         /// </summary>
-        private static List<int> G(string s, string df)
+        private static List<int> ParseCodes(string s, string fallback)
         {
-            var ss = s.IsWhiteSpace() ? (df ?? "") : s;
-            var le = ss.Split(new char[] { '|', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).
+            var text = s.IsWhiteSpace() ? (fallback ?? "") : s;
+            return text.Split(new char[] { '|', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).
                 Select(p => p.ToInt()).
                 Where(p => p > 0).
                 Distinct().
                 OrderBy(p => p).
                 ToList();
-
-            return le;
         }
     }
 }

@@ -22,7 +22,7 @@ internal static class Gv
     #endregion
 
     /// <summary>提取脚本里的链接</summary>
-    internal static bool A19 { get; set; } = true;
+    internal static bool ExtractScriptLinks { get; set; } = true;
 }
 
 /// <summary>

@@ -52,7 +52,7 @@ namespace Tool.Tests
 
             var back = RoundTrip(this.Page<Btd>(), new Ssm { E25 = true, E26 = groups, E27 = true, E28 = true });
 
-            Assert.Equal(Tks.Ts(groups), Tks.Ts(back.E26));
+            Assert.Equal(TkdText.ToText(groups), TkdText.ToText(back.E26));
             Assert.Equal(2, back.E26.Count);
             Assert.True(back.E25 && back.E27 && back.E28);
         }
@@ -158,13 +158,13 @@ namespace Tool.Tests
         }
 
         [Fact]
-        public void Tks_Tm_ReadsGoodGroups_AndNamesEachBadOne()
+        public void TkdText_FromText_ReadsGoodGroups_AndNamesEachBadOne()
         {
-            var good = Tks.Tm("a.com\r\nt\r\n\r\nd\r\nu\r\nh\r\nb\r\n\r\n", out var none);
+            var good = TkdText.FromText("a.com\r\nt\r\n\r\nd\r\nu\r\nh\r\nb\r\n\r\n", out var none);
             Assert.Empty(none);
             Assert.Equal(("a.com", "t", "", "b"), (good[0].A, good[0].T, good[0].K, good[0].B));
 
-            var some = Tks.Tm("\nt\nk\nd\nu\nh\nb\n\na.com\nt\nk\nd\nu\nh\nb\nx\nb.com\nt", out var errors);
+            var some = TkdText.FromText("\nt\nk\nd\nu\nh\nb\n\na.com\nt\nk\nd\nu\nh\nb\nx\nb.com\nt", out var errors);
             Assert.Equal(2, errors.Count);
             Assert.Equal(("b.com", "t", ""), (some.Single().A, some.Single().T, some.Single().B));
         }

@@ -10,14 +10,14 @@ using Xunit;
 namespace Tool.Tests
 {
     /// <summary>
-    /// Chd.Gcl crawling sheets served on 127.0.0.1, as the main window runs it.
+    /// CssCrawler.Crawl crawling sheets served on 127.0.0.1, as the main window runs it.
     /// </summary>
-    public class ChdTests
+    public class CssCrawlerTests
     {
-        private static D1 Crawl(Srv srv, string path) => Frm.Css(srv.Url + path, d => { }, new List<D9>());
+        private static CssData Crawl(Srv srv, string path) => Frm.Css(srv.Url + path, d => { }, new List<DownObject>());
 
         [Fact]
-        public void Gcl_FetchesImportedSheets_AndCollectsLinksImagesFonts()
+        public void Crawl_FetchesImportedSheets_AndCollectsLinksImagesFonts()
         {
             using var srv = new Srv(new Dictionary<string, (string, string)>
             {
@@ -28,19 +28,19 @@ namespace Tool.Tests
                 ["/css/sub/b.css"] = ("text/css", ".z { background-image: url(d.png); }"),
             });
 
-            var d1 = Crawl(srv, "css/a.css");
+            var data = Crawl(srv, "css/a.css");
 
-            Assert.Equal(new[] { "css/a.css", "css/sub/b.css" }.Select(p => srv.Url + p), d1.A1.Select(p => p.LinkUrl));
-            Assert.All(d1.A1, p => Assert.True(p.IsDownload));
+            Assert.Equal(new[] { "css/a.css", "css/sub/b.css" }.Select(p => srv.Url + p), data.Links.Select(p => p.LinkUrl));
+            Assert.All(data.Links, p => Assert.True(p.IsDownload));
             Assert.Equal(new[] { "css/img/a.png", "css/img/b.png", "c.png", "css/sub/d.png" }.Select(p => srv.Url + p).OrderBy(p => p),
-                d1.A3.Select(p => p.BgImgUrl).OrderBy(p => p));
-            Assert.Equal(new[] { srv.Url + "css/fonts/f.woff" }, d1.A5.Select(p => p.FontUrl));
-            Assert.Equal(2, d1.A9.Count);
-            Assert.All(d1.A9, p => Assert.Contains("background-image", File.ReadAllText(p.FilePath + p.FileName)));
+                data.BgImgs.Select(p => p.BgImgUrl).OrderBy(p => p));
+            Assert.Equal(new[] { srv.Url + "css/fonts/f.woff" }, data.Fonts.Select(p => p.FontUrl));
+            Assert.Equal(2, data.Objects.Count);
+            Assert.All(data.Objects, p => Assert.Contains("background-image", File.ReadAllText(p.FilePath + p.FileName)));
         }
 
         [Fact]
-        public void Gcl_TextThatIsNotCss_AddsNothing_AndTheRunGoesOn()
+        public void Crawl_TextThatIsNotCss_AddsNothing_AndTheRunGoesOn()
         {
             using var srv = new Srv(new Dictionary<string, (string, string)>
             {
@@ -49,27 +49,27 @@ namespace Tool.Tests
                 ["/c.css"] = ("text/css", "p { background-image: url(c.png) }"),
             });
 
-            var d1 = Crawl(srv, "a.css");
+            var data = Crawl(srv, "a.css");
 
-            Assert.Equal(3, d1.A9.Count);
-            Assert.Equal(new[] { srv.Url + "c.png" }, d1.A3.Select(p => p.BgImgUrl));
+            Assert.Equal(3, data.Objects.Count);
+            Assert.Equal(new[] { srv.Url + "c.png" }, data.BgImgs.Select(p => p.BgImgUrl));
         }
 
         [Fact]
-        public void Gcl_SheetInAnotherCharset_IsReadInIt()
+        public void Crawl_SheetInAnotherCharset_IsReadInIt()
         {
             using var srv = new Srv(new Dictionary<string, (string, string)>
             {
                 ["/a.css"] = ("text/css; charset=iso-8859-1", "p { background-image: url(caf\u00e9.png) }"),
             });
 
-            var d1 = Crawl(srv, "a.css");
+            var data = Crawl(srv, "a.css");
 
-            Assert.Equal(new[] { srv.Url + "caf%C3%A9.png" }, d1.A3.Select(p => p.BgImgUrl));
+            Assert.Equal(new[] { srv.Url + "caf%C3%A9.png" }, data.BgImgs.Select(p => p.BgImgUrl));
         }
 
         [Fact]
-        public void Gcl_Registered_WithASignatureThatCannotVerify_StopsAfterTheFirstRound()
+        public void Crawl_Registered_WithASignatureThatCannotVerify_StopsAfterTheFirstRound()
         {
             using var srv = new Srv(new Dictionary<string, (string, string)>
             {
@@ -84,10 +84,10 @@ namespace Tool.Tests
             Gv.A9 = [new Gvm { Id = Guid.NewGuid(), A = "u", B = "o" }, new Gvm { Id = Guid.NewGuid(), A = "v", B = "p" }];
             try
             {
-                var d1 = Crawl(srv, "a.css");
+                var data = Crawl(srv, "a.css");
 
                 Assert.Equal(new[] { "/a.css" }, srv.Hits);
-                Assert.False(d1.A1.Single(p => p.LinkUrl == srv.Url + "b.css").IsDownload);
+                Assert.False(data.Links.Single(p => p.LinkUrl == srv.Url + "b.css").IsDownload);
                 Assert.Contains(Sg.Id, File.ReadAllText(log).Substring(logged));
             }
             finally

@@ -13,14 +13,14 @@ namespace Tool.Common;
 /// <summary>
 /// 公共方法
 /// </summary>
-internal static class Obe
+internal static class Helper
 {
     #region 消息
 
     /// <summary>
     /// Hands the text to report as one progress message.
     /// </summary>
-    internal static void Msg(Action<D22> report, string msg) => report?.Invoke(new D22 { Msg = msg });
+    internal static void Msg(Action<ProgressMsg> report, string msg) => report?.Invoke(new ProgressMsg { Msg = msg });
 
     #endregion
 
@@ -29,7 +29,7 @@ internal static class Obe
     /// <summary>
     /// The folder the files of one type are saved in, ending with a separator.
     /// </summary>
-    internal static string ToTempPath(Tem type)
+    internal static string ToTempPath(DownType type)
     {
         var path = Path.Combine(Path.GetTempPath(), "Tool", type.ToString()) + Path.DirectorySeparatorChar;
         Directory.CreateDirectory(path);
@@ -39,9 +39,9 @@ internal static class Obe
     /// <summary>
     /// Returns the items to fetch; those whose address the running download leaves out go to exceptList.
     /// </summary>
-    internal static List<D9> ExpList(List<D9> list, Dym dym, Action<D22> report, out List<D9> exceptList)
+    internal static List<DownObject> ExpList(List<DownObject> list, DownState state, Action<ProgressMsg> report, out List<DownObject> exceptList)
     {
-        exceptList = list.Where(p => dym.Exp.Contains(p.ObjectUrl ?? "")).ToList();
+        exceptList = list.Where(p => state.Exp.Contains(p.ObjectUrl ?? "")).ToList();
         return list.Except(exceptList).ToList();
     }
 
@@ -49,7 +49,7 @@ internal static class Obe
     /// Fetches the item through fun and saves it under filePath: a picture as its bytes, anything
     /// else as its (corrected) text in UTF-8. A failed fetch saves nothing.
     /// </summary>
-    internal static void Dah(this D9 item, string filePath, Func<D9, Action<D22>, IRestResponse> fun, Action<D22> report)
+    internal static void Download(this DownObject item, string filePath, Func<DownObject, Action<ProgressMsg>, IRestResponse> fun, Action<ProgressMsg> report)
     {
         var response = fun(item, report);
         if (!response.IsSuccessful)
@@ -70,7 +70,7 @@ internal static class Obe
     /// <summary>
     /// The text of the saved file, empty where nothing was saved.
     /// </summary>
-    internal static string ReadSheet(this D9 item)
+    internal static string ReadSheet(this DownObject item)
     {
         var file = item.FilePath + item.FileName;
         return item.FilePath != null && File.Exists(file) ? File.ReadAllText(file) : "";
@@ -90,12 +90,10 @@ internal static class Obe
             ? uri
             : null;
 
-    internal static Uri ToUr(this string url) => url.ToUri();
-
     /// <summary>
     /// The href resolved against uri, empty where it cannot be.
     /// </summary>
-    internal static string Tru(this Uri uri, string href)
+    internal static string Resolve(this Uri uri, string href)
     {
         if (uri == null || string.IsNullOrWhiteSpace(href))
             return "";
@@ -114,13 +112,13 @@ internal static class Obe
     /// <summary>
     /// Un-escapes a link written inside script text, e.g. "\/img\/a.png" to "/img/a.png".
     /// </summary>
-    internal static string Es(string link) => link?.Replace("\\/", "/");
+    internal static string Unescape(string link) => link?.Replace("\\/", "/");
 
     /// <summary>
     /// Whether the link is worth fetching: not blank, an anchor, or a data:, javascript:, about:,
     /// mailto: or tel: link.
     /// </summary>
-    internal static bool Efd(this string link) =>
+    internal static bool IsFetchable(this string link) =>
         !string.IsNullOrWhiteSpace(link) &&
         !new[] { "#", "data:", "javascript:", "about:", "mailto:", "tel:" }
             .Any(p => link.Trim().StartsWith(p, StringComparison.OrdinalIgnoreCase));
@@ -128,7 +126,7 @@ internal static class Obe
     /// <summary>
     /// Strips the quotes around a value.
     /// </summary>
-    internal static string Rq(this string value) => value?.Trim().Trim('"', '\'').Trim();
+    internal static string TrimQuotes(this string value) => value?.Trim().Trim('"', '\'').Trim();
 
     #endregion
 }

@@ -5,7 +5,7 @@ namespace Tool.Models;
 /// <summary>
 /// A script and the page it belongs to.
 /// </summary>
-internal class D11
+internal class ScriptPage
 {
     internal Guid PageGuid { get; set; }
     internal string PageUrl { get; set; }

@@ -3,7 +3,7 @@ namespace Tool.Models;
 /// <summary>
 /// 下载的文件类型
 /// </summary>
-internal enum Tem
+internal enum DownType
 {
     Css
 }

@@ -5,7 +5,7 @@ namespace Tool.Models;
 /// <summary>
 /// A font found in a sheet.
 /// </summary>
-internal class D18
+internal class CssFont
 {
     internal Guid FontGuid { get; set; }
     internal Guid PageGuid { get; set; }

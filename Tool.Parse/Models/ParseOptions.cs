@@ -1,9 +1,9 @@
 namespace Tool.Models;
 
 /// <summary>
-/// Which kinds Chd.Gu pulls out of a sheet.
+/// Which kinds CssCrawler.Parse pulls out of a sheet.
 /// </summary>
-internal class Cdp
+internal class ParseOptions
 {
     internal bool Link { get; set; }
     internal bool BgImg { get; set; }

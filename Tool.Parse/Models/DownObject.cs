@@ -5,7 +5,7 @@ namespace Tool.Models;
 /// <summary>
 /// An object fetched, and where it was saved.
 /// </summary>
-internal class D9 : IOb
+internal class DownObject : IOb
 {
     internal Guid LinkUrlGuid { get; set; }
     public string ObjectUrl { get; set; }

@@ -7,8 +7,8 @@ namespace Tool.Models;
 /// <summary>
 /// The running download: its cancellation, and the addresses it leaves out.
 /// </summary>
-internal class Dym
+internal class DownState
 {
     internal CancellationTokenSource Cts { get; set; }
-    internal HashSet<string> Exp { get; } = new(Scof.ScCss);
+    internal HashSet<string> Exp { get; } = new(Comparers.Url);
 }

@@ -3,10 +3,10 @@ using Tool.Models;
 
 namespace Tool.Common;
 
-internal static class Cte
+internal static class Cancellation
 {
     /// <summary>
     /// The cancellation of the running download, made on first use.
     /// </summary>
-    internal static CancellationTokenSource Gts(Dym dym) => dym.Cts ??= new CancellationTokenSource();
+    internal static CancellationTokenSource GetSource(DownState state) => state.Cts ??= new CancellationTokenSource();
 }

@@ -5,7 +5,7 @@ namespace Tool.Models;
 /// <summary>
 /// Links found in script text, by kind.
 /// </summary>
-internal class Jdl
+internal class ScriptHrefs
 {
     internal List<string> Picture { get; } = [];
     internal List<string> Js { get; } = [];

@@ -2,10 +2,10 @@ using Tool.Models;
 
 namespace Tool.Common;
 
-internal static class Ndf
+internal static class Defaults
 {
     /// <summary>
     /// Links, background images and fonts all pulled.
     /// </summary>
-    internal static Cdp B => new() { Link = true, BgImg = true, Font = true };
+    internal static ParseOptions ParseOptions => new() { Link = true, BgImg = true, Font = true };
 }

@@ -18,7 +18,7 @@ namespace Tool.Parse;
 /// <summary>
 /// 解析 Css、Html
 /// </summary>
-internal abstract class Chd
+internal abstract class CssCrawler
 {
     private static readonly object Obj = new object();
 
@@ -28,7 +28,7 @@ internal abstract class Chd
     /// Downloads linked stylesheets in rounds, each round fetching links found by the previous one,
     /// until nothing new is left or ten rounds have run.
     /// </summary>
-    internal static void Gcl(ref Models.D1 dataModel, Func<IOb, Action<Models.D22>, IRestResponse> getRequest, Action<Models.D22> report, Action<List<Models.D9>, Models.Tem> cuh, Models.Dym dym)
+    internal static void Crawl(ref CssData dataModel, Func<IOb, Action<ProgressMsg>, IRestResponse> getRequest, Action<ProgressMsg> report, Action<List<DownObject>, DownType> onSaved, DownState state)
     {
         #region 下载
 
@@ -40,10 +40,10 @@ internal abstract class Chd
         do
         {
             downNum++;
-            // The limit is checked before Gc, so at most ten rounds ever download, even if each
-            // round keeps finding new imports.
+            // The limit is checked before CrawlRound, so at most ten rounds ever download, even if
+            // each round keeps finding new imports.
             if (/*最多只能执行 10 次*/ downNum > 10 ||
-                Gc(ref dataModel, getRequest, report, cuh, dym, ref next))
+                CrawlRound(ref dataModel, getRequest, report, onSaved, state, ref next))
                 break;
 
             if (flag is null)
@@ -101,30 +101,30 @@ internal abstract class Chd
     /// <param name="dataModel"></param>
     /// <param name="getRequest"></param>
     /// <param name="report"></param>
-    /// <param name="cuh"></param>
-    /// <param name="dym"></param>
+    /// <param name="onSaved"></param>
+    /// <param name="state"></param>
     /// <param name="next"></param>
     /// <returns></returns>
-    private static bool Gc(ref Models.D1 dataModel, Func<IOb, Action<Models.D22>, IRestResponse> getRequest,
-        Action<Models.D22> report, Action<List<Models.D9>, Models.Tem> cuh, Models.Dym dym, ref bool next)
+    private static bool CrawlRound(ref CssData dataModel, Func<IOb, Action<ProgressMsg>, IRestResponse> getRequest,
+        Action<ProgressMsg> report, Action<List<DownObject>, DownType> onSaved, DownState state, ref bool next)
     {
-        var downloaded = dataModel.A1.Where(p => !p.IsDownload).ToList();
-        if (downloaded.Count == 0)
+        var pending = dataModel.Links.Where(p => !p.IsDownload).ToList();
+        if (pending.Count == 0)
         {
             next = false;
-            Obe.Msg(report, Bk.Fa);
+            Helper.Msg(report, Bk.Fa);
             return true;
         }
 
-        var downloadList = dataModel.A1.Where(p => p.IsDownload);
+        var downloaded = dataModel.Links.Where(p => p.IsDownload);
 
         // Drops pending links whose LinkUrl already belongs to a downloaded entry, so a sheet
         // imported from several places is fetched once.
-        var list = downloaded.Except(downloadList, p => p.LinkUrl, p => p.LinkUrl).ToList();
+        var list = pending.Except(downloaded, p => p.LinkUrl, p => p.LinkUrl).ToList();
         if (list.Count == 0)
         {
             next = false;
-            Obe.Msg(report, Bk.Fa);
+            Helper.Msg(report, Bk.Fa);
             return true;
         }
 
@@ -132,71 +132,71 @@ internal abstract class Chd
         list.ForEach(p => p.IsDownload = true);
 
         // ToDict merges entries with the same LinkUrl (null counted as empty), so each URL gets
-        // one D9 and keeps one PageUrl.
-        var linkUrls = list.ToDict(p => p.LinkUrl ?? "", p => p, true, Scof.ScCss)
-            .Select(g => new Models.D9
+        // one DownObject and keeps one PageUrl.
+        var linkUrls = list.ToDict(p => p.LinkUrl ?? "", p => p, true, Comparers.Url)
+            .Select(g => new DownObject
             {
                 LinkUrlGuid = Guid.NewGuid(),
                 ObjectUrl = g.Key,
                 PageUrl = g.Value.PageUrl
             }).ToList();
-        dataModel.A9.AddRange(linkUrls);
+        dataModel.Objects.AddRange(linkUrls);
 
         //下载并保存
-        var downType = Models.Tem.Css;
-        var downThread = Sdc.A();
-        var filePath = Obe.ToTempPath(downType);
-        var postList = Obe.ExpList(linkUrls, dym, report, out var exceptList);
+        var downType = DownType.Css;
+        var downThread = DownSettings.Threads();
+        var filePath = Helper.ToTempPath(downType);
+        var postList = Helper.ExpList(linkUrls, state, report, out var exceptList);
         // Links that ExpList moves to exceptList are counted as done, so progress starts after
         // them; for example 10 links with 3 excepted show 3~n/10.
         var downTotal = linkUrls.Count - postList.Count;
-        var cancellationTokenSource = Cte.Gts(dym);
-        IRestResponse Fun(Models.D9 item, Action<Models.D22> rp) => Rc(item, getRequest, report);
+        var cancellationTokenSource = Cancellation.GetSource(state);
+        IRestResponse Fun(DownObject item, Action<ProgressMsg> rp) => Fetch(item, getRequest, report);
         postList.RunTaskLimitedBatchProcessing(downThread, 50, true, item =>
         {
-            item.Dah(filePath, Fun, report);
-        }, items => { cuh(items, downType); }, new TaskMessage<Models.D9>
+            item.Download(filePath, Fun, report);
+        }, items => { onSaved(items, downType); }, new TaskMessage<DownObject>
         {
-            Start = () => Obe.Msg(report, string.Format(Tw.Ch, downTotal, linkUrls.Count)),
-            Processed = (id, item, s, t) => Obe.Msg(report,
+            Start = () => Helper.Msg(report, string.Format(Tw.Ch, downTotal, linkUrls.Count)),
+            Processed = (id, item, s, t) => Helper.Msg(report,
                 $"{Bk.Hi}{downTotal + s}~{downTotal + t}/{linkUrls.Count}：{item.ObjectUrl}")
         }, cancellationTokenSource);
 
-        Obe.Msg(report, Ea.Jr);
+        Helper.Msg(report, Ea.Jr);
 
         #region 解析
 
         // Holds only the links found in this round; they are merged into dataModel afterwards so
         // duplicates can be filtered first.
-        var param = new Models.D1();
-        Action<Guid, Models.D9> processed = (id, item) =>
+        var param = new CssData();
+        Action<Guid, DownObject> processed = (id, item) =>
         {
             var content = item.ReadSheet();
             if (!string.IsNullOrWhiteSpace(content))
             {
-                var uri = item.ObjectUrl.ToUr();
+                var uri = item.ObjectUrl.ToUri();
                 // Sheets whose URL does not parse or whose text is not a stylesheet add nothing.
                 if (uri != null && content.AsStyleSheet(out var doc))
                 {
-                    Gu(new Models.D5
+                    Parse(new ParsedSheet
                     {
                         Doc = doc,
                         Guid = item.LinkUrlGuid,
                         Url = item.ObjectUrl,
                         Uri = uri
-                    }, ref param, Ndf.B);
+                    }, ref param, Defaults.ParseOptions);
                 }
             }
         };
 
-        var parseTaskMessage = new TaskMessage<Models.D9>
+        var parseTaskMessage = new TaskMessage<DownObject>
         {
-            Processed = (id, item, s, t) => Obe.Msg(report,
+            Processed = (id, item, s, t) => Helper.Msg(report,
                 $"{Bk.Sf}{s}-{t}/{linkUrls.Count} -- {item.FilePath}{item.FileName}"),
-            Start = () => Obe.Msg(report, So.Qx)
+            Start = () => Helper.Msg(report, So.Qx)
         };
 
-        // Up to 20 sheets are parsed at once, and Gu locks Obj when adding to param because of
+        // Up to 20 sheets are parsed at once, and Parse locks Obj when adding to param because of
         // that.
         linkUrls.RunTaskLimited(20, processed, parseTaskMessage, cancellationTokenSource);
 
@@ -208,7 +208,7 @@ internal abstract class Chd
         // earlier round is not added again.
         lock (Obj)
         {
-            var objList1 = param.A1.Except(dataModel.A1, p => new
+            var newLinks = param.Links.Except(dataModel.Links, p => new
             {
                 p.LinkType,
                 p.LinkHref,
@@ -219,9 +219,9 @@ internal abstract class Chd
                 p.LinkHref,
                 p.LinkUrl
             }).ToList();
-            dataModel.A1.AddRange(objList1);
+            dataModel.Links.AddRange(newLinks);
 
-            var objList2 = param.A3.Except(dataModel.A3, p => new
+            var newBgImgs = param.BgImgs.Except(dataModel.BgImgs, p => new
             {
                 p.BgImgType,
                 p.BgImgHref,
@@ -232,9 +232,9 @@ internal abstract class Chd
                 p.BgImgHref,
                 p.BgImgUrl
             }).ToList();
-            dataModel.A3.AddRange(objList2);
+            dataModel.BgImgs.AddRange(newBgImgs);
 
-            var objList3 = param.A5.Except(dataModel.A5, p => new
+            var newFonts = param.Fonts.Except(dataModel.Fonts, p => new
             {
                 p.FontHref,
                 p.FontUrl
@@ -243,7 +243,7 @@ internal abstract class Chd
                 p.FontHref,
                 p.FontUrl
             }).ToList();
-            dataModel.A5.AddRange(objList3);
+            dataModel.Fonts.AddRange(newFonts);
         }
 
         #endregion
@@ -259,7 +259,7 @@ internal abstract class Chd
     /// Fetches one resource and re-decodes its text when the response names a byte encoding other
     /// than Go.Xy.
     /// </summary>
-    private static IRestResponse Rc(Models.D9 item, Func<IOb, Action<Models.D22>, IRestResponse> getRequest, Action<Models.D22> report)
+    private static IRestResponse Fetch(DownObject item, Func<IOb, Action<ProgressMsg>, IRestResponse> getRequest, Action<ProgressMsg> report)
     {
         var response = getRequest(item, report);
 
@@ -270,7 +270,7 @@ internal abstract class Chd
         if (hasContent || response.GetFileType() == FileTypeEnum.Image)
         {
             var model = response.GetResponseEncoding();
-            if (!string.IsNullOrWhiteSpace(model.ByteEncoding) && !Obe.IsEqual(model.ByteEncoding, Go.Xy))
+            if (!string.IsNullOrWhiteSpace(model.ByteEncoding) && !Helper.IsEqual(model.ByteEncoding, Go.Xy))
             {
                 try
                 {
@@ -288,10 +288,10 @@ internal abstract class Chd
 
             #region 默认的词在这里纠正
 
-            if (Dcd.D() && response.GetFileType() != FileTypeEnum.Image)
+            if (Correction.IsOn() && response.GetFileType() != FileTypeEnum.Image)
             {
                 // 这里纠正那些无法修改的文本
-                response.Content = Dms.Rcc(response.Content);
+                response.Content = Corrector.Correct(response.Content);
                 // 将纠正应用到字节数组上，部分文件类型无法像 response.Content 那样修改
                 response.RawBytes = System.Text.Encoding.UTF8.GetBytes(response.Content);
             }
@@ -310,16 +310,16 @@ internal abstract class Chd
     /// <param name="param"></param>
     /// <param name="dataModel"></param>
     /// <param name="pm"></param>
-    internal static void Gu(Models.D5 param, ref Models.D1 dataModel, Cdp pm)
+    internal static void Parse(ParsedSheet param, ref CssData dataModel, ParseOptions pm)
     {
         #region 提取 Css 里链接
 
         if (pm.Link)
         {
-            var list = Fcd.GetLinkUrl(param);
+            var list = CssUrls.GetLinkUrl(param);
             lock (Obj)
             {
-                dataModel.A1.AddRange(list);
+                dataModel.Links.AddRange(list);
             }
         }
 
@@ -327,10 +327,10 @@ internal abstract class Chd
 
         if (pm.BgImg)
         {
-            var bgImg = Fcd.GetBgImgUrl(param);
+            var bgImg = CssUrls.GetBgImgUrl(param);
             lock (Obj)
             {
-                dataModel.A3.AddRange(bgImg);
+                dataModel.BgImgs.AddRange(bgImg);
             }
         }
 
@@ -342,10 +342,10 @@ internal abstract class Chd
 
         if (pm.Font)
         {
-            var fontLinks = Fcd.GetFontUrl(param);
+            var fontLinks = CssUrls.GetFontUrl(param);
             lock (Obj)
             {
-                dataModel.A5.AddRange(fontLinks);
+                dataModel.Fonts.AddRange(fontLinks);
             }
         }
 

@@ -6,7 +6,7 @@ namespace Tool.Models;
 /// <summary>
 /// A parsed stylesheet and the address it came from.
 /// </summary>
-internal class D5
+internal class ParsedSheet
 {
     internal Stylesheet Doc { get; set; }
     internal Guid Guid { get; set; }

@@ -5,7 +5,7 @@ namespace Tool.Models;
 /// <summary>
 /// A link found in a script, as written (Link) and resolved (ToUrl).
 /// </summary>
-internal class Jdlm
+internal class ScriptLink
 {
     internal Guid PageGuid { get; set; }
     internal string PageUrl { get; set; }

@@ -3,7 +3,7 @@ namespace Tool.Models;
 /// <summary>
 /// 链接类型
 /// </summary>
-internal enum D3
+internal enum LinkType
 {
     Css = 1
 }

@@ -5,7 +5,7 @@ namespace Tool.Models;
 /// <summary>
 /// A stylesheet link found in a page or sheet.
 /// </summary>
-internal class D8
+internal class CssLink
 {
     internal Guid LinkGuid { get; set; }
     internal Guid PageGuid { get; set; }

@@ -5,7 +5,7 @@ namespace Tool.Models;
 /// <summary>
 /// A background image found in a sheet.
 /// </summary>
-internal class D12
+internal class CssBgImg
 {
     internal Guid BgImgGuid { get; set; }
     internal Guid PageGuid { get; set; }

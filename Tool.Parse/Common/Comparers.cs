@@ -6,10 +6,10 @@ namespace Tool.Common;
 /// <summary>
 /// 字符串比较
 /// </summary>
-internal static class Scof
+internal static class Comparers
 {
     /// <summary>
     /// Compares addresses of sheets and pictures, whatever their case.
     /// </summary>
-    internal static IEqualityComparer<string> ScCss { get; } = StringComparer.OrdinalIgnoreCase;
+    internal static IEqualityComparer<string> Url { get; } = StringComparer.OrdinalIgnoreCase;
 }

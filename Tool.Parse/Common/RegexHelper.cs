@@ -5,13 +5,13 @@ using Tool.Models;
 
 namespace Tool.Common;
 
-internal static class Hlh
+internal static class RegexHelper
 {
     /// <summary>
     /// The links (group 1) that the pattern finds in the text, null where it finds none. ele names
     /// the kind looked for.
     /// </summary>
-    internal static List<string> A(string content, string pattern, Ele ele)
+    internal static List<string> Matches(string content, string pattern, Ele ele)
     {
         var list = Regex.Matches(content, pattern, RegexOptions.IgnoreCase).Cast<Match>()
             .Select(p => p.Groups[1].Value).ToList();

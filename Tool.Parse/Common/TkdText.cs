@@ -10,11 +10,11 @@ namespace Tool.Common;
 /// (domain, title, keywords, description, home page, head insert, body insert), and one blank row
 /// stands between groups.
 /// </summary>
-internal static class Tks
+internal static class TkdText
 {
     private const int Rows = 7;
 
-    internal static string Ts(List<Tkm> list) =>
+    internal static string ToText(List<Tkm> list) =>
         string.Join("\r\n\r\n", (list ?? []).Select(p => string.Join("\r\n", p.A, p.T, p.K, p.D, p.U, p.H, p.B)));
 
     /// <summary>
@@ -22,7 +22,7 @@ internal static class Tks
     /// lines is passed over. A group that has no domain or is not followed by a blank row is left
     /// out with an error naming its number.
     /// </summary>
-    internal static List<Tkm> Tm(string text, out List<string> errors)
+    internal static List<Tkm> FromText(string text, out List<string> errors)
     {
         errors = [];
         var list = new List<Tkm>();

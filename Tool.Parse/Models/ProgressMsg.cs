@@ -3,7 +3,7 @@ namespace Tool.Models;
 /// <summary>
 /// One progress message.
 /// </summary>
-internal class D22
+internal class ProgressMsg
 {
     internal string Msg { get; set; }
 }

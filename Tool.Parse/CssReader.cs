@@ -8,7 +8,7 @@ using Tool.Models;
 
 namespace Tool.Parse;
 
-internal class Fcn
+internal class CssReader
 {
     internal static List<string> GetFontUrl(Stylesheet sheet)
     {
@@ -100,10 +100,10 @@ internal class Fcn
             if (styleDeclaration.Declarations == null)
                 continue;
 
-            foreach (var decelaration in styleDeclaration.Declarations)
+            foreach (var declaration in styleDeclaration.Declarations)
             {
                 //找到了背景图片
-                if (decelaration is not BackgroundImageProperty item)
+                if (declaration is not BackgroundImageProperty item)
                     continue;
 
                 var propertyValue = item.DeclaredValue;
@@ -112,7 +112,7 @@ internal class Fcn
                 if (propertyValue is UrlValueConverter.UrlValue urlValue)
                 {
                     if (!string.IsNullOrWhiteSpace(urlValue._value))
-                        paths.Add(urlValue._value.Rq());
+                        paths.Add(urlValue._value.TrimQuotes());
 
                     continue;
                 }
@@ -128,7 +128,7 @@ internal class Fcn
                             {
                                 var data = url.Data;
                                 if (!string.IsNullOrWhiteSpace(data))
-                                    paths.Add(data.Rq());
+                                    paths.Add(data.TrimQuotes());
                             }
                         }
                     }

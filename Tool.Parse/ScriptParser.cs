@@ -12,17 +12,17 @@ namespace Tool.Parse;
 /// <summary>
 /// 解析 Js
 /// </summary>
-internal class Fjs
+internal class ScriptParser
 {
     /// <summary>
-    /// Returns empty lists when Gv.A19 is off or the script is blank; each kind of link is searched
-    /// only when its pattern in Tol is set.
+    /// Returns empty lists when Gv.ExtractScriptLinks is off or the script is blank; each kind of
+    /// link is searched only when its pattern in Tol is set.
     /// </summary>
-    internal static Jdl Gu(string content)
+    internal static ScriptHrefs GetHrefs(string content)
     {
-        var list = new Jdl();
+        var list = new ScriptHrefs();
 
-        if (!Gv.A19)
+        if (!Gv.ExtractScriptLinks)
             return list;
 
         if (string.IsNullOrWhiteSpace(content))
@@ -32,7 +32,7 @@ internal class Fjs
 
         if (Tol.Gd is not null)
         {
-            var links = Hlh.A(content, Tol.Gd, Ele.Picture);
+            var links = RegexHelper.Matches(content, Tol.Gd, Ele.Picture);
             if (links != null)
             {
                 // Longest links come first, so a link that contains a shorter one is handled
@@ -53,7 +53,7 @@ internal class Fjs
         {
             // The script pattern is matched with Ele.Video as its kind, and the results go into
             // the Js list.
-            var links = Hlh.A(content, Tol.Gb, Ele.Video);
+            var links = RegexHelper.Matches(content, Tol.Gb, Ele.Video);
             if (links != null)
             {
                 var resultList = links.Distinct()
@@ -70,7 +70,7 @@ internal class Fjs
 
         if (Tol.Gc is not null)
         {
-            var links = Hlh.A(content, Tol.Gc, Ele.Css);
+            var links = RegexHelper.Matches(content, Tol.Gc, Ele.Css);
             if (links != null)
             {
                 var resultList = links.Distinct()
@@ -87,7 +87,7 @@ internal class Fjs
 
         if (Tol.Ga is not null)
         {
-            var links = Hlh.A(content, Tol.Ga, Ele.Page);
+            var links = RegexHelper.Matches(content, Tol.Ga, Ele.Page);
             if (links != null)
             {
                 var resultList = links.Distinct()
@@ -103,7 +103,7 @@ internal class Fjs
         return list;
     }
 
-    internal static void A(Models.D11 param, List<string> links, ref Jds data)
+    internal static void AddJs(ScriptPage param, List<string> links, ref ScriptLinks data)
     {
         if (links == null || links.Count == 0)
             return;
@@ -111,7 +111,7 @@ internal class Fjs
         GetValue(param, data.Js, links);
     }
 
-    internal static void B(Models.D11 param, List<string> links, ref Jds data)
+    internal static void AddPicture(ScriptPage param, List<string> links, ref ScriptLinks data)
     {
         if (links == null || links.Count == 0)
             return;
@@ -119,7 +119,7 @@ internal class Fjs
         GetValue(param, data.Picture, links);
     }
 
-    internal static void C(Models.D11 param, List<string> links, ref Jds data)
+    internal static void AddCss(ScriptPage param, List<string> links, ref ScriptLinks data)
     {
         if (links == null || links.Count == 0)
             return;
@@ -127,7 +127,7 @@ internal class Fjs
         GetValue(param, data.Css, links);
     }
 
-    internal static void D(Models.D11 param, List<string> links, ref Jds data)
+    internal static void AddPage(ScriptPage param, List<string> links, ref ScriptLinks data)
     {
         if (links == null || links.Count == 0)
             return;
@@ -138,23 +138,23 @@ internal class Fjs
     /// <summary>
     /// Nothing is added when the page URL does not parse, since no link can be resolved without it.
     /// </summary>
-    private static void GetValue(Models.D11 param, List<Jdlm> data, List<string> links)
+    private static void GetValue(ScriptPage param, List<ScriptLink> data, List<string> links)
     {
         var uri = param.PageUrl.ToUri();
         if (uri == null)
             return;
 
-        var addList = new List<Jdlm>();
+        var addList = new List<ScriptLink>();
         foreach (var link in links)
         {
-            // Each link is first passed through Es, then resolved against the page URL; links that
-            // resolve to blank are skipped.
-            var rh = Obe.Es(link);
-            var url = Obe.Tru(uri, rh);
+            // Each link is first passed through Unescape, then resolved against the page URL; links
+            // that resolve to blank are skipped.
+            var href = Helper.Unescape(link);
+            var url = Helper.Resolve(uri, href);
             if (url.IsWhiteSpace())
                 continue;
 
-            addList.Add(new Jdlm
+            addList.Add(new ScriptLink
             {
                 PageGuid = param.PageGuid,
                 PageUrl = param.PageUrl,
