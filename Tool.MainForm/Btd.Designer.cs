@@ -25,13 +25,13 @@ namespace Tool.MainForm
         /// <summary>
         /// 设置控件的值
         /// </summary>
-        public new Func<IUc, Models.Ssm, Rcm> SetValue { get; set; } = (t, m) =>
+        public new Func<IUc, Models.Ssm, PageResult> SetValue { get; set; } = (t, m) =>
         {
             Btd tt = (Btd)t;
             var val = Common.TkdText.FromText(tt.batTbx.Text, out var errors);
             if (errors.HasRow())
             {
-                return new Rcm(string.Join("；", errors));
+                return new PageResult(string.Join("；", errors));
             }
 
             m.E25 = tt.batCbxOn.Checked;
@@ -39,7 +39,7 @@ namespace Tool.MainForm
             m.E26 = val;
             m.E27 = tt.batCbxEncoding.Checked;
 
-            return new Rcm();
+            return new PageResult();
         };
 
 

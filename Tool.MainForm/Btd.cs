@@ -10,8 +10,8 @@ namespace Tool.MainForm
         public Btd()
         {
             this.InitializeComponent();
-            Oet.AddTip(this.Controls);
-            Oet.Tip(this.cbxApply, Common.So.Xx);
+            UiHelper.AddTip(this.Controls);
+            UiHelper.Tip(this.cbxApply, Common.So.Xx);
 
             this.lblExp.Click += (s, e) =>
             {
@@ -31,7 +31,7 @@ namespace Tool.MainForm
                 // replaces everything typed; an empty box is filled at once.
                 if (this.batTbx.Text.HasValue())
                 {
-                    Oet.Confirm(this, msg, () =>
+                    UiHelper.Confirm(this, msg, () =>
                     {
                         this.batTbx.Text = val;
                     });
@@ -53,7 +53,7 @@ namespace Tool.MainForm
                 };
 
                 // All help lines are shown together in one dialog of fixed size, 550 by 320.
-                Oet.Alert(this, string.Join("\r\n", vals), new Size(550, 320));
+                UiHelper.Alert(this, string.Join("\r\n", vals), new Size(550, 320));
             };
         }
     }

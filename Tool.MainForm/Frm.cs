@@ -95,7 +95,7 @@ namespace Tool.MainForm
                 if (!string.IsNullOrEmpty(result.Msg))
                 {
                     this.tabs.SelectedTab = (TabPage)((Control)uc).Parent;
-                    Oet.Alert(this, result.Msg);
+                    UiHelper.Alert(this, result.Msg);
                     result.Tbx?.Focus();
                     return;
                 }

@@ -12,6 +12,6 @@ namespace Tool.MainForm
 
         Action<IUc, Ssm, bool> InitData { get; set; }
 
-        Func<IUc, Ssm, Rcm> SetValue { get; set; }
+        Func<IUc, Ssm, PageResult> SetValue { get; set; }
     }
 }

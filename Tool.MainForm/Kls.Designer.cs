@@ -34,7 +34,7 @@ namespace Tool.MainForm
         /// <summary>
         /// 设置控件的值
         /// </summary>
-        public new Func<IUc, Models.Ssm, Rcm> SetValue { get; set; } = (t, m) =>
+        public new Func<IUc, Models.Ssm, PageResult> SetValue { get; set; } = (t, m) =>
         {
             Kls tt = (Kls)t;
             var tags = tt.tbxTags.Text.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries)
@@ -45,7 +45,7 @@ namespace Tool.MainForm
             {
                 if (!reg.IsMatch(tag))
                 {
-                    return new Rcm(string.Format(Common.So.Vn, tag))
+                    return new PageResult(string.Format(Common.So.Vn, tag))
                     {
                         Tbx = tt.tbxTags,
                     };
@@ -55,20 +55,20 @@ namespace Tool.MainForm
             {
                 if (tags.Count == 0)
                 {
-                    return new Rcm(Srs.Mx)
+                    return new PageResult(Srs.Mx)
                     {
                         Tbx = tt.tbxTags
                     };
                 }
                 else if (!tt.cbxId.Checked && !tt.cbxClass.Checked)
                 {
-                    return new Rcm(Srs.Jv);
+                    return new PageResult(Srs.Jv);
                 }
             }
 
             if (!int.TryParse(tt.tbxStart.Text, out int start))
             {
-                return new Rcm(Srs.Ci)
+                return new PageResult(Srs.Ci)
                 {
                     Tbx = tt.tbxStart
                 };
@@ -76,14 +76,14 @@ namespace Tool.MainForm
 
             if (start < 1)
             {
-                return new Rcm(Srs.Ps)
+                return new PageResult(Srs.Ps)
                 {
                     Tbx = tt.tbxStart
                 };
             }
             if (start > 50)
             {
-                return new Rcm(Srs.We)
+                return new PageResult(Srs.We)
                 {
                     Tbx = tt.tbxStart
                 };
@@ -91,28 +91,28 @@ namespace Tool.MainForm
 
             if (!int.TryParse(tt.tbxEnd.Text, out int end))
             {
-                return new Rcm(Srs.Ci)
+                return new PageResult(Srs.Ci)
                 {
                     Tbx = tt.tbxEnd
                 };
             }
             if (end < 1)
             {
-                return new Rcm(Srs.Ps)
+                return new PageResult(Srs.Ps)
                 {
                     Tbx = tt.tbxEnd
                 };
             }
             if (end > 50)
             {
-                return new Rcm(Srs.We)
+                return new PageResult(Srs.We)
                 {
                     Tbx = tt.tbxEnd
                 };
             }
             if (end < start)
             {
-                return new Rcm(Srs.Kc)
+                return new PageResult(Srs.Kc)
                 {
                     Tbx = tt.tbxEnd
                 };
@@ -131,7 +131,7 @@ namespace Tool.MainForm
             m.R12 = tt.cbxAlt.Checked;
             m.R13 = tt.cbxTitle.Checked;
 
-            return new Rcm();
+            return new PageResult();
         };
 
         #region 组件设计器生成的代码

@@ -7,11 +7,11 @@ namespace Tool.MainForm
         public Kls()
         {
             this.InitializeComponent();
-            Oet.AddTip(this.Controls);
+            UiHelper.AddTip(this.Controls);
 
             // Tips are set after InitializeComponent, once the tag box and hint label exist.
-            Oet.Tip(this.tbxTags, Srs.Ic);
-            Oet.Tip(this.lblTip);
+            UiHelper.Tip(this.tbxTags, Srs.Ic);
+            UiHelper.Tip(this.lblTip);
         }
     }
 }

@@ -37,7 +37,7 @@ namespace Tool.MainForm
             // values.
             WirePresets(self);
         };
-        public Func<IUc, Ssm, Rcm> SetValue { get; set; } = (t, m) =>
+        public Func<IUc, Ssm, PageResult> SetValue { get; set; } = (t, m) =>
         {
             var self = t as Scf;
 
@@ -55,25 +55,25 @@ namespace Tool.MainForm
             m.W7 = self.cbxJm.SelectedValue.ToString().ToInt();
             m.W8 = JoinEntries(self.tbxJt);
             m.W11 = self.cbxErrJ.Checked;
-            return new Rcm();
+            return new PageResult();
         };
 
         public Scf()
         {
             this.InitializeComponent();
-            Oet.AddTip(Controls);
+            UiHelper.AddTip(Controls);
 
-            Oet.Tip(tbxCt, So.Nj);
-            Oet.Tip(tbxJt, So.Nj);
+            UiHelper.Tip(tbxCt, So.Nj);
+            UiHelper.Tip(tbxJt, So.Nj);
 
-            Oet.Tip(cbxErrH, So.Py);
-            Oet.Tip(cbxErrC, So.Py);
-            Oet.Tip(cbxErrJ, So.Py);
+            UiHelper.Tip(cbxErrH, So.Py);
+            UiHelper.Tip(cbxErrC, So.Py);
+            UiHelper.Tip(cbxErrJ, So.Py);
 
 
-            cbxHm.SetDoc();
-            cbxCm.SetDcj();
-            cbxJm.SetDcj();
+            cbxHm.SetHtmlModes();
+            cbxCm.SetCssJsModes();
+            cbxJm.SetCssJsModes();
         }
 
         private static void WirePresets(Scf self)

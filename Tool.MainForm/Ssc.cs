@@ -16,22 +16,22 @@ namespace Tool.MainForm
             var self = t as Ssc;
             self.tbxA.Text = m.V1;
         };
-        public Func<IUc, Ssm, Rcm> SetValue { get; set; } = (t, m) =>
+        public Func<IUc, Ssm, PageResult> SetValue { get; set; } = (t, m) =>
         {
             var self = t as Ssc;
             // A blank field falls back to the default held by a new Ssm instead of saving an empty
             // list.
             var defaults = new Ssm();
             m.V1 = string.Join("|", ParseCodes(self.tbxA.Text, defaults.V1));
-            return new Rcm();
+            return new PageResult();
         };
 
         public Ssc()
         {
             this.InitializeComponent();
-            Oet.AddTip(Controls);
+            UiHelper.AddTip(Controls);
 
-            Oet.Tip(tbxA, Srs.Ig);
+            UiHelper.Tip(tbxA, Srs.Ig);
         }
 
         /// <summary>

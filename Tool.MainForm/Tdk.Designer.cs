@@ -27,7 +27,7 @@ namespace Tool.MainForm
         /// <summary>
         /// 设置控件的值
         /// </summary>
-        public new Func<IUc, Models.Ssm, Rcm> SetValue { get; set; } = (t, m) =>
+        public new Func<IUc, Models.Ssm, PageResult> SetValue { get; set; } = (t, m) =>
         {
             Tdk tt = (Tdk)t;
 
@@ -36,7 +36,7 @@ namespace Tool.MainForm
             m.E22 = tt.tbxKeyword.Text.Trim();
             m.E23 = tt.tbxDesc.Text.Trim();
             m.E24 = tt.cbxCode.Checked;
-            return new Rcm();
+            return new PageResult();
         };
 
         #region 组件设计器生成的代码

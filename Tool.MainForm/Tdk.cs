@@ -9,7 +9,7 @@ namespace Tool.MainForm
             this.InitializeComponent();
             // This runs after InitializeComponent, because only then does Controls hold the child
             // controls.
-            Oet.AddTip(this.Controls);
+            UiHelper.AddTip(this.Controls);
         }
     }
 }

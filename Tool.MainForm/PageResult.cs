@@ -5,9 +5,9 @@ namespace Tool.MainForm
     /// <summary>
     /// What SetValue returns: no message when the page is fine; else the message, and Tbx the box to focus.
     /// </summary>
-    class Rcm
+    class PageResult
     {
-        public Rcm(string msg = null)
+        public PageResult(string msg = null)
         {
             this.Msg = msg;
         }
