@@ -168,7 +168,7 @@ internal abstract class CssCrawler
 
         // Holds only the links found in this round; they are merged into dataModel afterwards so
         // duplicates can be filtered first.
-        var param = new CssData();
+        var found = new CssData();
         Action<Guid, DownObject> processed = (id, item) =>
         {
             var content = item.ReadSheet();
@@ -184,7 +184,7 @@ internal abstract class CssCrawler
                         Guid = item.LinkUrlGuid,
                         Url = item.ObjectUrl,
                         Uri = uri
-                    }, ref param, Defaults.ParseOptions);
+                    }, ref found, Defaults.ParseOptions);
                 }
             }
         };
@@ -196,7 +196,7 @@ internal abstract class CssCrawler
             Start = () => Helper.Msg(report, So.Qx)
         };
 
-        // Up to 20 sheets are parsed at once, and Parse locks Obj when adding to param because of
+        // Up to 20 sheets are parsed at once, and Parse locks Obj when adding to found because of
         // that.
         linkUrls.RunTaskLimited(20, processed, parseTaskMessage, cancellationTokenSource);
 
@@ -208,7 +208,7 @@ internal abstract class CssCrawler
         // earlier round is not added again.
         lock (Obj)
         {
-            var newLinks = param.Links.Except(dataModel.Links, p => new
+            var newLinks = found.Links.Except(dataModel.Links, p => new
             {
                 p.LinkType,
                 p.LinkHref,
@@ -221,7 +221,7 @@ internal abstract class CssCrawler
             }).ToList();
             dataModel.Links.AddRange(newLinks);
 
-            var newBgImgs = param.BgImgs.Except(dataModel.BgImgs, p => new
+            var newBgImgs = found.BgImgs.Except(dataModel.BgImgs, p => new
             {
                 p.BgImgType,
                 p.BgImgHref,
@@ -234,7 +234,7 @@ internal abstract class CssCrawler
             }).ToList();
             dataModel.BgImgs.AddRange(newBgImgs);
 
-            var newFonts = param.Fonts.Except(dataModel.Fonts, p => new
+            var newFonts = found.Fonts.Except(dataModel.Fonts, p => new
             {
                 p.FontHref,
                 p.FontUrl
